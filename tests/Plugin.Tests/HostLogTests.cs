@@ -20,12 +20,12 @@ namespace Plugin.Tests
         public void SinkHandsEachLevelToHostLogRenderedWithFormatProvider()
         {
             var format = new NumberFormatInfo { NumberDecimalSeparator = "," };
-            using (var logger = new LoggerConfiguration().WriteTo.IikoSink(format).CreateLogger())
+            using (var logger = new LoggerConfiguration().MinimumLevel.Debug().WriteTo.IikoSink(format).CreateLogger())
             {
-                logger.Error(new Exception("offline"), "Sum {Sum}", 1.5);
+                logger.Fatal(new Exception("offline"), "Sum {Sum}", 1.5);
                 logger.Error("Sum {Sum}", 2.5);
-                logger.Information("Sum {Sum}", 3.5);
-                logger.Fatal("Sum {Sum}", 4.5);
+                logger.Debug("Sum {Sum}", 3.5);
+                logger.Warning("Sum {Sum}", 4.5);
             }
 
             Assert.Equal(

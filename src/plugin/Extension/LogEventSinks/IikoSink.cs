@@ -18,13 +18,13 @@ namespace Plugin.Extension.LogEventSinks
             var message = logEvent.RenderMessage(_formatProvider);
             switch (logEvent.Level)
             {
-                case LogEventLevel.Error when logEvent.Exception != null:
+                case >= LogEventLevel.Error when logEvent.Exception != null:
                     PluginContext.Log.Error(message, logEvent.Exception);
                     break;
-                case LogEventLevel.Error:
+                case >= LogEventLevel.Error:
                     PluginContext.Log.Error(message);
                     break;
-                case LogEventLevel.Information:
+                case <= LogEventLevel.Information:
                     PluginContext.Log.Info(message);
                     break;
                 default:
