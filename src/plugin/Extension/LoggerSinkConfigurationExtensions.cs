@@ -4,7 +4,8 @@ using Serilog;
 using Serilog.Configuration;
 
 namespace Plugin.Extension
-{ public static class LoggerSinkConfigurationExtensions
+{
+    public static class LoggerSinkConfigurationExtensions
     {
         public static LoggerConfiguration IikoSink(
             this LoggerSinkConfiguration loggerConfiguration,

@@ -4,7 +4,8 @@ using Serilog.Core;
 using Serilog.Events;
 
 namespace Plugin.Extension.LogEventSinks
-{ public class IikoSink : ILogEventSink
+{
+    public class IikoSink : ILogEventSink
     {
         private readonly IFormatProvider _formatProvider;
 
